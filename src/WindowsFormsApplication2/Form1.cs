@@ -32,7 +32,7 @@ namespace WindowsFormsApplication2
             InitializeComponent();
             InitializeElementTypes();
             lstDataPoints.DataSource = _datapoints;
-            var doc = XDocument.Load(@"C:\Users\peltelio\Documents\Visual Studio 2015\Projects\PelvaNex.Clara\UnitTests\TestData\SampleDocuments\MortgageLiveLink\Mortgage Application.svg");
+            var doc = XDocument.Load(Properties.Settings.Default.DocumentPath);
             var learner = new AbbyySvgRegionLearner(new List<XDocument>() { doc }, "Mortgage Application");
             _documents = learner.GetDocuments().ToList();
             cmbDocuments.DataSource = _documents;

@@ -12,5 +12,14 @@ namespace WindowsFormsApplication2.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Mortgage Application.svg")]
+        public string DocumentPath {
+            get {
+                return ((string)(this["DocumentPath"]));
+            }
+        }
     }
 }
