@@ -67,5 +67,70 @@ namespace WindowsFormsApplication2.Tests
             Assert.Equal(new[] { "1", "2" }, Texts("cmbPages"));
             Assert.Equal(new[] { "First Name", "JOHN", "Title", "Last Name", "SMITH", "First Name", "JANE" }, Texts("cmbElements"));
         }
+
+        [Fact]
+        public void Browse_ListsTheElementsOfTheChosenPage()
+        {
+            Find<ComboBox>("cmbPages").SelectedIndex = 1;
+            Assert.Equal(new[] { "Postcode", "SW1A 1AA" }, Texts("cmbElements"));
+        }
+
+        [Fact]
+        public void Search_NarrowsTheElementsWhateverTheCase()
+        {
+            Find<TextBox>("txtSearch").Text = "nAME";
+            Assert.Equal(new[] { "First Name", "Last Name", "First Name" }, Texts("cmbElements"));
+            Find<TextBox>("txtSearch").Text = "zzz";
+            Assert.Empty(Texts("cmbElements"));
+        }
+
+        [Fact]
+        public void Locality_ListsNearDictionaryWordsThatAreNotSuspicious()
+        {
+            Find<ComboBox>("cmbElements").SelectedIndex = 3;
+            Assert.Equal(new[] { "First Name" }, Texts("lstLocality"));
+            Find<NumericUpDown>("numLocalityDistance").Value = 60;
+            Assert.Empty(Texts("lstLocality"));
+        }
+
+        private void SaveJohnAsFirstName()
+        {
+            Find<ComboBox>("cmbElements").SelectedIndex = 1;
+            Find<ComboBox>("cmbElementTypes").SelectedItem = "First Name";
+            Find<Button>("btnSave").PerformClick();
+        }
+
+        [Fact]
+        public void Save_AddsTheDatapointAndWritesIt()
+        {
+            SaveJohnAsFirstName();
+            Assert.Equal(new[] { "First Name (2 localities)" }, Texts("lstDataPoints"));
+            var lastName = _form._datapoints.Single().ElementLocalities[1];
+            Assert.Equal(new[] { 50.0, -90.0 }, new[] { lastName.X, lastName.Y });
+            var file = Directory.GetFiles("Mortgage Application", "*.xml").Single();
+            Assert.Contains("<ElementType>First Name</ElementType>", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void View_ListsTheLocalitiesOfTheChosenDatapoint()
+        {
+            SaveJohnAsFirstName();
+            Find<ComboBox>("cmbElements").SelectedIndex = 3;
+            Find<ComboBox>("cmbElementTypes").SelectedItem = "Last Name";
+            Find<Button>("btnSave").PerformClick();
+            Find<ListBox>("lstDataPoints").SelectedIndex = 0;
+            Assert.Equal(new[] { "First Name", "Last Name" }, Texts("lstDataPointLocalities"));
+        }
+
+        [Fact]
+        public void Read_ListsTheValuesFoundWhereTheTypeWasLearnedMostFoundFirst()
+        {
+            SaveJohnAsFirstName();
+            var tabMain = Find<TabControl>("tabMain");
+            tabMain.SelectedTab = tabMain.TabPages["tabRead"];
+            Assert.EndsWith("Mortgage Application", Texts("cmbLearnedDocuments").Single());
+            Assert.Equal(new[] { "First Name" }, Texts("lstAvailableElementTypes"));
+            Assert.Equal(new[] { "JOHN", "JANE" }, Texts("lstProbableLocations"));
+        }
     }
 }
