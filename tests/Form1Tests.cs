@@ -21,7 +21,7 @@ namespace WindowsFormsApplication2.Tests
     <text x=""10"" y=""300"">First Name</text>
     <text x=""60"" y=""300"">JANE</text>
   </g>
-  <g transform=""scale(0.5)"">
+  <g>
     <text x=""10"" y=""10"">Postcode</text>
     <text x=""60"" y=""10"">SW1A 1AA</text>
   </g>
