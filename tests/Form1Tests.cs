@@ -82,6 +82,10 @@ namespace WindowsFormsApplication2.Tests
             Assert.Equal(new[] { "First Name", "Last Name", "First Name" }, Texts("cmbElements"));
             Find<TextBox>("txtSearch").Text = "zzz";
             Assert.Empty(Texts("cmbElements"));
+            Find<NumericUpDown>("numLocalityDistance").Value = 60;
+            Assert.Empty(Texts("lstLocality"));
+            Find<NumericUpDown>("numLocalityDistance").Value = 60;
+            Assert.Empty(Texts("lstLocality"));
         }
 
         [Fact]
@@ -109,6 +113,9 @@ namespace WindowsFormsApplication2.Tests
             Assert.Equal(new[] { 50.0, -90.0 }, new[] { lastName.X, lastName.Y });
             var file = Directory.GetFiles("Mortgage Application", "*.xml").Single();
             Assert.Contains("<ElementType>First Name</ElementType>", File.ReadAllText(file));
+            Find<TextBox>("txtSearch").Text = "zzz";
+            Find<Button>("btnSave").PerformClick();
+            Assert.Single(_form._datapoints);
         }
 
         [Fact]
@@ -126,6 +133,7 @@ namespace WindowsFormsApplication2.Tests
         public void Read_ListsTheValuesFoundWhereTheTypeWasLearnedMostFoundFirst()
         {
             SaveJohnAsFirstName();
+            File.WriteAllText("Mortgage Application/notes.txt", "notes");
             var tabMain = Find<TabControl>("tabMain");
             tabMain.SelectedTab = tabMain.TabPages["tabRead"];
             Assert.EndsWith("Mortgage Application", Texts("cmbLearnedDocuments").Single());

@@ -76,7 +76,8 @@ namespace WindowsFormsApplication2
         {
             var selectedElement = cmbElements.SelectedItem as Element;
             var localityDistance = numLocalityDistance.Value;
-            return (decimal)selectedElement.X + localityDistance > (decimal)element.X
+            return selectedElement != null
+                && (decimal)selectedElement.X + localityDistance > (decimal)element.X
                 && (decimal)selectedElement.X - localityDistance < (decimal)element.X
                 && (decimal)selectedElement.Y + localityDistance > (decimal)element.Y
                 && (decimal)selectedElement.Y - localityDistance < (decimal)element.Y
@@ -94,6 +95,7 @@ namespace WindowsFormsApplication2
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (cmbElements.SelectedItem == null) { return; }
             var datapoint = new Datapoint()
             {
                 ElementType = (cmbElementTypes.SelectedItem as string),
@@ -193,7 +195,7 @@ namespace WindowsFormsApplication2
             {
                 datapoints.Add(DeSerializeObject<Datapoint>(file));
             }
-            lstAvailableElementTypes.DataSource = datapoints.GroupBy(x => x.ElementType).ToList();
+            lstAvailableElementTypes.DataSource = datapoints.Where(x => x != null).GroupBy(x => x.ElementType).ToList();
             lstAvailableElementTypes.DisplayMember = "Key";
         }
 
