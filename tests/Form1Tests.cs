@@ -84,8 +84,6 @@ namespace WindowsFormsApplication2.Tests
             Assert.Empty(Texts("cmbElements"));
             Find<NumericUpDown>("numLocalityDistance").Value = 60;
             Assert.Empty(Texts("lstLocality"));
-            Find<NumericUpDown>("numLocalityDistance").Value = 60;
-            Assert.Empty(Texts("lstLocality"));
         }
 
         [Fact]
