@@ -221,7 +221,7 @@ namespace WindowsFormsApplication2
             foreach (var probableLocation in probableLocations)
             {
                 probableLocation.Text = _documents.First().ToList()[probableLocation.PageNumber - 1]
-                    .Where(x => IsElementInLocality2(x, probableLocation)).FirstOrDefault()?.Text;
+                    .Where(x => IsElementAtProbableLocation(x, probableLocation)).FirstOrDefault()?.Text;
             }
             probableLocations.RemoveAll(x => x.Text == null);
             lstProbableLocations.DataSource = 
@@ -229,13 +229,13 @@ namespace WindowsFormsApplication2
             lstProbableLocations.DisplayMember = "Key";
         }
 
-        private bool IsElementInLocality2(Element element, Element element2)
+        private bool IsElementAtProbableLocation(Element element, Element probableLocation)
         {
             var localityDistance = 1;
-            return element2.X + localityDistance / element2.Scale * element.Scale >= element.X
-                && element2.X - localityDistance / element2.Scale * element.Scale <= element.X
-                && element2.Y + localityDistance / element2.Scale * element.Scale >= element.Y
-                && element2.Y - localityDistance / element2.Scale * element.Scale <= element.Y;
+            return probableLocation.X + localityDistance / probableLocation.Scale * element.Scale >= element.X
+                && probableLocation.X - localityDistance / probableLocation.Scale * element.Scale <= element.X
+                && probableLocation.Y + localityDistance / probableLocation.Scale * element.Scale >= element.Y
+                && probableLocation.Y - localityDistance / probableLocation.Scale * element.Scale <= element.Y;
         }
     }
 }
